@@ -1,0 +1,9 @@
+/*
+ * Empty type; SettingsViewCommand puts an instance in SharedDataViewModel.SecondaryCurrentView.
+ */
+namespace DownloaderV3_Basic.MVVM.ViewModel
+{
+    public class SettingsViewModel
+    {
+    }
+}
