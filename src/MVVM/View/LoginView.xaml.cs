@@ -2,6 +2,8 @@
  * Builds the login screen. The constructor downloads a list of image addresses, picks one at
  * random and paints it behind LoginSplash. Clicking the login control opens a web page in the
  * default browser. The download is synchronous, so construction waits until the list arrives.
+ * When the list can't be had, is empty or the picked line is no address, the screen keeps its
+ * plain background.
  */
 using System;
 using System.Diagnostics;
@@ -27,13 +29,28 @@ namespace DownloaderV3_Basic.MVVM.View
             using (WebClient client = new WebClient())
             {
                 String[] lines;
-                String splashList = client.DownloadString("https://update.paintshop-cdn.example/splashes/splashes.txt");
+                String splashList;
+                try
+                {
+                    splashList = client.DownloadString("https://update.paintshop-cdn.example/splashes/splashes.txt");
+                }
+                catch (WebException)
+                {
+                    return;
+                }
                 // Splits on any line-ending style and drops blank lines, so a trailing newline
                 // adds no empty address.
                 lines = splashList.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+                if (lines.Length == 0)
+                {
+                    return;
+                }
                 // The upper bound is exclusive: with three lines the index is 0, 1 or 2.
                 int index = Random.Shared.Next(0, lines.Length);
-                Uri uriBack = new Uri(lines[index], UriKind.Absolute);
+                if (!Uri.TryCreate(lines[index], UriKind.Absolute, out Uri? uriBack))
+                {
+                    return;
+                }
                 ImageBrush backSplash = new ImageBrush();
                 backSplash.ImageSource = new BitmapImage(uriBack);
                 backSplash.Stretch = Stretch.UniformToFill;

@@ -39,7 +39,7 @@ namespace DownloaderV3_Basic.MVVM.View
             {
                 outputFile.Write(outputText.Text);
             }
-            Process.Start("explorer.exe", "/select," + Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\Downloader Output.txt");
+            Process.Start("explorer.exe", "/select,\"" + Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\Downloader Output.txt\"");
         }
     }
 }
