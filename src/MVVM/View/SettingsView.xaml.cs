@@ -18,11 +18,11 @@ namespace DownloaderV3_Basic.MVVM.View
         public SettingsView()
         {
             InitializeComponent();
-            this.Loaded += MainWindow_Loaded;
+            this.Loaded += SettingsView_Loaded;
             this.DataContext = ViewModel.SharedDataViewModel.Instance;
         }
 
-        private void MainWindow_Loaded(object sender, RoutedEventArgs e)
+        private void SettingsView_Loaded(object sender, RoutedEventArgs e)
         {
 
         }
