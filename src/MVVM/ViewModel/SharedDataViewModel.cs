@@ -369,7 +369,7 @@ namespace DownloaderV3_Basic.MVVM.ViewModel
             // gives the same result as showOutput("COMMAND").
             IracingCommand = new RelayCommand(o =>
             {
-                iRacingStatus = ("iRacing Running");
+                iRacingStatus = "iRacing Running";
                 Output = Output + "COMMAND" + Environment.NewLine;
             });
 
